@@ -18,8 +18,7 @@ namespace Lorlatro.DataAcquisition.WellTesting.Tests
                 .Parse("2020/11/23/20:28:45      6.40     60.46     15.87     38.11     -0.40      0.46");
             Assert.Equal(new DateTime(2020, 11, 23, 20, 28, 45), record.TIME);
             Assert.Equal(_JTH, record.JTH);
-            Assert.Equal(new double?[] { 6.4, 60.46, 15.87, 38.11, -0.4, 0.46 },
-                new[] { record.JKCS_BY, record.JKCS_YY, record.JKCS_TY, record.JKCS_BHK, record.JKCS_CHK, record.JKCS_JKWD });
+            Assert.Equal(new double?[] { 6.4, 60.46, 15.87, 38.11, -0.4, 0.46 }, jkcsFields(record));
         }
 
         [Fact]
@@ -27,8 +26,7 @@ namespace Lorlatro.DataAcquisition.WellTesting.Tests
         {
             var record = new ExproRawStringParser2(_JTH, new ExproRawStringParsingConfig()).Parse(new ExproRawStringReaderMock2().Read());
             Assert.Equal(new DateTime(2020, 11, 23, 20, 28, 45), record.TIME);
-            Assert.Equal(new double?[] { 6.4, 60.46, 15.87, 38.11, -0.4, 0.46 },
-                new[] { record.JKCS_BY, record.JKCS_YY, record.JKCS_TY, record.JKCS_BHK, record.JKCS_CHK, record.JKCS_JKWD });
+            Assert.Equal(new double?[] { 6.4, 60.46, 15.87, 38.11, -0.4, 0.46 }, jkcsFields(record));
         }
 
         [Fact]
@@ -36,8 +34,7 @@ namespace Lorlatro.DataAcquisition.WellTesting.Tests
         {
             var record = new FarduxRawStringParser(_JTH, new FarduxRawStringParsingConfig()).Parse(new FarduxRawStringReaderMock().Read());
             Assert.Equal(new DateTime(2020, 1, 2, 16, 34, 10), record.TIME);
-            Assert.Equal(new double?[] { 0.14, 0.93, 0.06, 0, 2, 0.01 },
-                new[] { record.JKCS_BY, record.JKCS_YY, record.JKCS_TY, record.JKCS_BHK, record.JKCS_CHK, record.JKCS_JKWD });
+            Assert.Equal(new double?[] { 0.14, 0.93, 0.06, 0, 2, 0.01 }, jkcsFields(record));
         }
 
         [Fact]
@@ -46,8 +43,7 @@ namespace Lorlatro.DataAcquisition.WellTesting.Tests
             var before = DateTime.Now;
             var record = new HYParser(_JTH, new HYConfig()).Parse(new[] { 0f, 6.5f, 60.25f, 15.75f, 38.125f, -0.5f, 0.5f });
             Assert.InRange(record.TIME, before, DateTime.Now);
-            Assert.Equal(new double?[] { 6.5, 60.25, 15.75, 38.125, -0.5, 0.5 },
-                new[] { record.JKCS_BY, record.JKCS_YY, record.JKCS_TY, record.JKCS_BHK, record.JKCS_CHK, record.JKCS_JKWD });
+            Assert.Equal(new double?[] { 6.5, 60.25, 15.75, 38.125, -0.5, 0.5 }, jkcsFields(record));
         }
 
         [Fact]
@@ -59,6 +55,9 @@ namespace Lorlatro.DataAcquisition.WellTesting.Tests
             Assert.Equal(27, parseAll(new ExproRawStringReaderMock2(), new ExproRawStringParser2(_JTH, new ExproRawStringParsingConfig())).Count);
             Assert.Equal(21, parseAll(new FarduxRawStringReaderMock(), new FarduxRawStringParser(_JTH, new FarduxRawStringParsingConfig())).Count);
         }
+
+        private static double?[] jkcsFields(WellTestingRealtimeRecord record)
+            => new[] { record.JKCS_BY, record.JKCS_YY, record.JKCS_TY, record.JKCS_BHK, record.JKCS_CHK, record.JKCS_JKWD };
 
         /// <summary>
         /// Parses the lines a mock replays until it starts again at its first.
