@@ -849,7 +849,7 @@ namespace Lorlatro.DataAcquisition.WellTesting
 		/// <summary>
 		/// 混合样（塔试修化验数据）：混合液含水
 		/// </summary>
-		[DataIndex(133), RealtimeMonitorControlDisplay(visible: false), DebugStringDisplayName(" "), DataName("混合样（塔试修化验数据）混合液含水")]
+		[DataIndex(133), RealtimeMonitorControlDisplay(visible: false), DebugStringDisplayName("混合样（塔试修化验数据）混合液含水"), DataName("混合样（塔试修化验数据）混合液含水")]
 		public double? HHYTSXHY_HHYHS { get; set; }
 		#endregion
 		#endregion
@@ -925,7 +925,7 @@ namespace Lorlatro.DataAcquisition.WellTesting
 					else
 					{
 						// The label comes from DebugStringDisplayName, not from DataName. Some of
-						// these differ, and one is a single space.
+						// these differ.
 						var displayName = p.FirstAttributeOrDefault<DebugStringDisplayNameAttribute>()?.DisplayName;
 						// A property that has a DataIndex but no DebugStringDisplayName is
 						// silently left out of the debug line, even when it has a value.
@@ -936,8 +936,10 @@ namespace Lorlatro.DataAcquisition.WellTesting
 				else
 				{
 					// A null va appends nothing, so an empty field still yields its comma and
-					// every later column keeps its position. Text values are written unescaped, so
-					// any comma inside one adds extra columns.
+					// every later column keeps its position. A value holding a comma, quote or line
+					// break is quoted, with its quotes doubled, so it stays one column.
+					if (va != null && va.IndexOfAny(new[] { ',', '"', '\r', '\n' }) != -1)
+						va = "\"" + va.Replace("\"", "\"\"") + "\"";
 					sb.Append(va).Append(',');
 				}
 			}

@@ -17,6 +17,8 @@ namespace Lorlatro.DataAcquisition.WellTesting.Tests
             Assert.EndsWith(",1.5", line);
             Assert.Equal(133, line.Split(',').Length);
             Assert.Equal(line, record.ToString());
+            record.BZ2 = "待定,复核";
+            Assert.EndsWith(",\"待定,复核\",,,,,,,,,,,,,1.5", record.GetSendingString());
         }
 
         [Fact]
