@@ -24,7 +24,7 @@ namespace Lorlatro.DataAcquisition.WellTesting.Example
             print(new ExproRawStringParser(_JTH, new ExproRawStringParsingConfig())
                 .Parse("2020/11/23/20:28:45      6.40     60.46     15.87     38.11     -0.40      0.46"));
             Console.WriteLine(nameof(HYParser));
-            print(new HYParser(_JTH, new HYConfig()).Parse(new[] { 0f, 6.5f, 60.25f, 15.75f, 38.125f, -0.5f, 0.5f }));
+            print(new HYParser(_JTH, new HYConfig()).Parse(new[] { 0f, 6.4f, 60.46f, 15.87f, 38.11f, -0.4f, 0.46f }));
         }
 
         private static void run(RawStringReaderMockBase<Config> reader, RealtimeRawDataParserBase<string, WellTestingRealtimeRecord> parser)

@@ -51,6 +51,6 @@ namespace ijw.DataReader
             return line;
         }
 
-        protected virtual string getReaderName() => nameof(RawStringReaderMockBase<TConfig>);
+        protected virtual string getReaderName() => GetType().Name;
     }
 }

@@ -23,8 +23,8 @@ namespace ijw.Next.Reflection
 
         /// <summary>
         /// Sets each public writable property of a basic type (string, bool, char, the numeric types,
-        /// DateTime, and their nullable forms) to what getValue returns for it, converted in the
-        /// invariant culture. A NotAppliableException from getValue leaves that property as it is.
+        /// DateTime, and their nullable forms) to what getValue returns for it, converted through its
+        /// invariant text. A NotAppliableException from getValue leaves that property as it is.
         /// </summary>
         public static void FillPropertiesOfBasicType<T>(this T obj, Func<PropertyInfo, object> getValue)
         {
@@ -41,7 +41,7 @@ namespace ijw.Next.Reflection
                 {
                     continue;
                 }
-                p.SetValue(obj, value == null ? null : Convert.ChangeType(value, type, CultureInfo.InvariantCulture));
+                p.SetValue(obj, value == null ? null : Convert.ChangeType(Convert.ToString(value, CultureInfo.InvariantCulture), type, CultureInfo.InvariantCulture));
             }
         }
     }

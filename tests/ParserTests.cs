@@ -41,9 +41,9 @@ namespace Lorlatro.DataAcquisition.WellTesting.Tests
         public void HYParserSetsFieldsByPositionAtTheMomentOfParsing()
         {
             var before = DateTime.Now;
-            var record = new HYParser(_JTH, new HYConfig()).Parse(new[] { 0f, 6.5f, 60.25f, 15.75f, 38.125f, -0.5f, 0.5f });
+            var record = new HYParser(_JTH, new HYConfig()).Parse(new[] { 0f, 6.4f, 60.46f, 15.87f, 38.11f, -0.4f, 0.46f });
             Assert.InRange(record.TIME, before, DateTime.Now);
-            Assert.Equal(new double?[] { 6.5, 60.25, 15.75, 38.125, -0.5, 0.5 }, jkcsFields(record));
+            Assert.Equal(new double?[] { 6.4, 60.46, 15.87, 38.11, -0.4, 0.46 }, jkcsFields(record));
         }
 
         [Fact]
