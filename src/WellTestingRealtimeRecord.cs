@@ -883,30 +883,30 @@ namespace Lorlatro.DataAcquisition.WellTesting
 		private string getString(bool trace = false)
 		{
 			// 只有trace的情况才会用到. 多个相同位置的属性, 取有数据的属性, 多个属性都有数据的情况下...不管了.
-			var hasValue = false;
-			// va is reassigned on every pass. A null va means the property had no value.
-			var va = string.Empty;
+			var hasNullField = false;
+			// text is reassigned on every pass. A null text means the property had no value.
+			var text = string.Empty;
 			// The line is built in one buffer, and the trailing separator is trimmed at the end.
 			var sb = new StringBuilder();
 			// The property list is computed once per process and shared by all instances.
-			var ps = getOrderedDataProperties();
+			var properties = getOrderedDataProperties();
 			// Properties are visited in ascending DataIndex order. Where two share an index, their
 			// relative order follows GetProperties, which reflection does not guarantee.
-			foreach (var p in ps)
+			foreach (var p in properties)
 			{
 				// TIME is skipped by name. The timestamp reaches the line only through RQ and SJ.
 				if (p.Name == "TIME") continue;
 				// The value is read by name through the reflection helper. It is used only for the
 				// properties that have no special case below.
-				var po = this.Get(p.Name);
+				var value = this.Get(p.Name);
 				// The three special cases need fixed formats. Every other value is turned to text
-				// only when it is non-null, so a null leaves va null rather than empty.
-				va = p.Name switch
+				// only when it is non-null, so a null leaves text null rather than empty.
+				text = p.Name switch
 				{
 					"JTH" => JTH.ToString(),
 					"RQ" => RQ.ToString("yyyy-MM-dd"),
 					"SJ" => SJ.ToString("HH:mm:ss"),
-					_ => po.ToStringNullable() != null ? po.ToStringAnyway("") : null
+					_ => value.ToStringNullable() != null ? value.ToStringAnyway("") : null
 				};
 				// The two modes treat null differently. Trace mode drops the field, while the
 				// sending mode keeps an empty column.
@@ -914,11 +914,10 @@ namespace Lorlatro.DataAcquisition.WellTesting
 				{
 					// A null field writes nothing in trace mode, so the debug line lists only
 					// fields that hold data.
-					if (va == null)
+					if (text == null)
 					{
-						// This flag is set when a field is null, not when it has data. Its only
-						// effect is the closing note added after the loop.
-						hasValue = true;
+						// The flag's only effect is the closing note added after the loop.
+						hasNullField = true;
 						// Skipping here means a null field writes neither a label nor a separator.
 						continue;
 					}
@@ -930,23 +929,23 @@ namespace Lorlatro.DataAcquisition.WellTesting
 						// A property that has a DataIndex but no DebugStringDisplayName is
 						// silently left out of the debug line, even when it has a value.
 						if (displayName != null)
-							sb.Append(displayName).Append(":\"").Append(va).Append("\",");
+							sb.Append(displayName).Append(":\"").Append(text).Append("\",");
 					}
 				}
 				else
 				{
-					// A null va appends nothing, so an empty field still yields its comma and
+					// A null text appends nothing, so an empty field still yields its comma and
 					// every later column keeps its position. A value holding a comma, quote or line
 					// break is quoted, with its quotes doubled, so it stays one column.
-					if (va != null && va.IndexOfAny(new[] { ',', '"', '\r', '\n' }) != -1)
-						va = "\"" + va.Replace("\"", "\"\"") + "\"";
-					sb.Append(va).Append(',');
+					if (text != null && text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) != -1)
+						text = "\"" + text.Replace("\"", "\"\"") + "\"";
+					sb.Append(text).Append(',');
 				}
 			}
 
 			// In trace mode, if any field was null, the closing note is appended and the last
 			// comma is kept. The line then ends with "...\",其他均为 null.".
-			if (trace && hasValue)
+			if (trace && hasNullField)
 			{
 				// This note follows the last labelled entry directly after its comma.
 				sb.Append("其他均为 null.");
