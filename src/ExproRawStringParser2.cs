@@ -24,7 +24,7 @@ namespace Lorlatro.DataAcquisition.WellTesting
             // Empty tokens from runs of spaces are dropped, so token i matches PropertyNames[i].
             // For "2020/11/23/20:28:45      6.40      60.46", token 0 is the timestamp and token
             // 1, "6.40", fills JKCS_BY.
-            var rawdata = rawString.Split(' ').Where(s => !s.IsNullOrEmptyOrWhiteSpace()).ToArray();
+            var tokens = rawString.Split(' ').Where(s => !s.IsNullOrEmptyOrWhiteSpace()).ToArray();
             var record = new WellTestingRealtimeRecord(_jth, currentTime);
             record.FillPropertiesOfBasicType((p) =>
             {
@@ -33,7 +33,7 @@ namespace Lorlatro.DataAcquisition.WellTesting
                 // A line with fewer tokens than the name's index throws here rather than leaving
                 // the property unset.
                 if (idx != -1) 
-                    return rawdata[idx].Trim();
+                    return tokens[idx].Trim();
                 else
                     throw new NotAppliableException();
             });

@@ -30,7 +30,7 @@ namespace Lorlatro.DataAcquisition.WellTesting
             int idxOfTime = _config.PropertyNames.IndexOf("TIME");
             // The four spaces between date and time are collapsed to one before conversion. A
             // field that cannot be converted falls back to the current time.
-            var currentTime = ((object)split[idxOfTime].Replace("    "," ")).ToDateTimeAnyway(DateTime.Now);
+            var currentTime = split[idxOfTime].Replace("    "," ").ToDateTimeAnyway(DateTime.Now);
             var record = new WellTestingRealtimeRecord(_jth,currentTime);
             record.FillPropertiesOfBasicType((p) =>
             {
